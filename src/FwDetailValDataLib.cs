@@ -20,13 +20,14 @@ namespace FWDETAILVIEWLib
 
 		/// <summary>
 		/// Called by the component through the connection point. With no delegate set, bstrOut
-		/// keeps whatever value the caller passed in.
+		/// comes back null.
 		/// </summary>
-		public void GetString(uint xid, ushort ws,ref string bstrOut)
+		public void GetString(uint xid, ushort ws,out string bstrOut)
 		{
+			bstrOut = null;
 			if(m_GetStringDelegate != null) 
 			{
-				// The handler's out parameter is bound to the ref argument, so the handler must
+				// The handler's out parameter is bound to the helper's own, so the handler must
 				// assign it before returning.
 				m_GetStringDelegate(xid, ws,out bstrOut);
 			}
@@ -168,14 +169,16 @@ namespace FWDETAILVIEWLib
 
 
 		/// <summary>
-		/// With no delegate set, pVar and pbState keep the values the caller passed in.
+		/// With no delegate set, pVar comes back null and pbState 0.
 		/// </summary>
-		public void GetElement(int iElement, ref object pVar, ref int pbState)
+		public void GetElement(int iElement, out object pVar, out int pbState)
 		{
+			pVar = null;
+			pbState = 0;
 			if(m_GetElementDelegate != null) 
 			{
 				// Both out parameters must be assigned by the handler; they flow back to the
-				// component through the ref arguments.
+				// component through the helper's own out parameters.
 				m_GetElementDelegate(iElement, out pVar, out pbState);
 			}
 

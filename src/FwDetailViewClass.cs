@@ -89,5 +89,69 @@ namespace FWDETAILVIEWLib
 
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void ChangeNetworkMode(int iMode);
+
+        /// <summary>
+        /// The add_ and remove_ members of the event interfaces. The runtime routes them to the
+        /// event provider that each event interface names, so they have no body of their own.
+        /// </summary>
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_GetSignalCnt(IFwDetailViewData_GetSignalCntEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GetSignalCnt(IFwDetailViewData_GetSignalCntEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_GetHeader(IFwDetailViewData_GetHeaderEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GetHeader(IFwDetailViewData_GetHeaderEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_GetHeaderNwList(IFwDetailViewData_GetHeaderNwListEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GetHeaderNwList(IFwDetailViewData_GetHeaderNwListEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_GetSignal(IFwDetailViewData_GetSignalEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GetSignal(IFwDetailViewData_GetSignalEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ChangeDispAttr(IFwDetailViewData_ChangeDispAttrEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ChangeDispAttr(IFwDetailViewData_ChangeDispAttrEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_ChangeFilter(IFwDetailViewData_ChangeFilterEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_ChangeFilter(IFwDetailViewData_ChangeFilterEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_GetHeaderStepListInitialStep(IFwDetailViewData_GetHeaderStepListInitialStepEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GetHeaderStepListInitialStep(IFwDetailViewData_GetHeaderStepListInitialStepEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_SetDetailAnalyzeMode(IFwDetailViewData_SetDetailAnalyzeModeEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_SetDetailAnalyzeMode(IFwDetailViewData_SetDetailAnalyzeModeEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_GetElement(IFwGetElement_GetElementEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GetElement(IFwGetElement_GetElementEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void add_GetString(IFwStringStore_GetStringEventHandler handler);
+
+        [MethodImpl(MethodImplOptions.InternalCall)]
+        public virtual extern void remove_GetString(IFwStringStore_GetStringEventHandler handler);
     }
 }
