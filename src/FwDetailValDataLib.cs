@@ -49,12 +49,10 @@ namespace FWDETAILVIEWLib
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint pcp = null;
-			System.Guid tmp = new System.Guid(new byte[] {0x51,0x59,0x4A,0x1D,0x32,0x60,0xD1,0x11,0xA3,0xE0,0x00,0x60,0x97,0x83,0xCE,0x8D});
+			System.Guid iid = typeof(IFwStringStore).GUID;
 			// The connection point is found by the interface ID of the outgoing interface this
 			// provider serves. The three providers each pass a different ID.
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pcp);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pcp;
+			m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
 			// A new empty list replaces any earlier one. This only happens when the connection
 			// point is null, and that happens only when no helpers are registered.
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
@@ -199,10 +197,8 @@ namespace FWDETAILVIEWLib
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint pcp = null;
-			System.Guid tmp = new System.Guid(new byte[] {0xD0,0x50,0x8F,0x7E,0x61,0x8E,0xD1,0x11,0x81,0x94,0x00,0x60,0x97,0x74,0xA3,0x9E});
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pcp);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pcp;
+			System.Guid iid = typeof(IFwGetElementSymbList).GUID;
+			m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		/// <summary>
@@ -416,10 +412,8 @@ namespace FWDETAILVIEWLib
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint pcp = null;
-			System.Guid tmp = new System.Guid(new byte[] {0xD0,0x5A,0x9F,0xB7,0x39,0xF3,0xD2,0x11,0x9D,0x60,0x00,0x60,0x97,0xA3,0x34,0x65});
-			m_ConnectionPointContainer.FindConnectionPoint(ref tmp, out pcp);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)pcp;
+			System.Guid iid = typeof(IFwDetailViewData).GUID;
+			m_ConnectionPointContainer.FindConnectionPoint(ref iid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new System.Collections.ArrayList();
 		}
 		/// <summary>
