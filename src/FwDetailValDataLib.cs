@@ -71,16 +71,14 @@ namespace FWDETAILVIEWLib
 					Init();
 				}
 				IFwStringStore_SinkHelper helper = new IFwStringStore_SinkHelper();
-				int cookie = 0;
 
 				// Each add registers its own helper with the connection point, so one handler
 				// added twice receives each callback twice. Advise runs before the helper is
 				// stored; if it throws, nothing is added to the list.
-				m_ConnectionPoint.Advise(helper, out cookie);
 				// The cookie from Advise is kept on the helper, because Unadvise needs this exact
 				// value when the handler is removed.
-				helper.m_dwCookie = cookie;
-				helper.m_GetStringDelegate = ((IFwStringStore_GetStringEventHandler)handler);
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+				helper.m_GetStringDelegate = handler;
 
 				m_aEventSinkHelpers.Add(helper);
 
@@ -215,11 +213,9 @@ namespace FWDETAILVIEWLib
 					Init();
 				}
 				IFwGetElementSymbList_SinkHelper helper = new IFwGetElementSymbList_SinkHelper();
-				int cookie = 0;
 
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
-				helper.m_GetElementDelegate = ((IFwGetElement_GetElementEventHandler)handler);
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+				helper.m_GetElementDelegate = handler;
 
 				m_aEventSinkHelpers.Add(helper);
 
@@ -430,11 +426,9 @@ namespace FWDETAILVIEWLib
 					Init();
 				}
 				IFwDetailViewData_SinkHelper helper = new IFwDetailViewData_SinkHelper();
-				int cookie = 0;
 
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
-				helper.m_GetSignalCntDelegate = ((IFwDetailViewData_GetSignalCntEventHandler)handler);
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+				helper.m_GetSignalCntDelegate = handler;
 
 				m_aEventSinkHelpers.Add(helper);
 
@@ -499,11 +493,9 @@ namespace FWDETAILVIEWLib
 					Init();
 				}
 				IFwDetailViewData_SinkHelper helper = new IFwDetailViewData_SinkHelper();
-				int cookie = 0;
 
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
-				helper.m_GetHeaderDelegate = ((IFwDetailViewData_GetHeaderEventHandler)handler);
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+				helper.m_GetHeaderDelegate = handler;
 
 				m_aEventSinkHelpers.Add(helper);
 
@@ -557,11 +549,9 @@ namespace FWDETAILVIEWLib
 					Init();
 				}
 				IFwDetailViewData_SinkHelper helper = new IFwDetailViewData_SinkHelper();
-				int cookie = 0;
 
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
-				helper.m_GetHeaderNwListDelegate = ((IFwDetailViewData_GetHeaderNwListEventHandler)handler);
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+				helper.m_GetHeaderNwListDelegate = handler;
 
 				m_aEventSinkHelpers.Add(helper);
 
@@ -618,11 +608,9 @@ namespace FWDETAILVIEWLib
 					Init();
 				}
 				IFwDetailViewData_SinkHelper helper = new IFwDetailViewData_SinkHelper();
-				int cookie = 0;
 
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
-				helper.m_GetSignalDelegate = ((IFwDetailViewData_GetSignalEventHandler)handler);
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+				helper.m_GetSignalDelegate = handler;
 
 				m_aEventSinkHelpers.Add(helper);
 
@@ -676,11 +664,9 @@ namespace FWDETAILVIEWLib
 					Init();
 				}
 				IFwDetailViewData_SinkHelper helper = new IFwDetailViewData_SinkHelper();
-				int cookie = 0;
 
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
-				helper.m_ChangeDispAttrDelegate = ((IFwDetailViewData_ChangeDispAttrEventHandler)handler);
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+				helper.m_ChangeDispAttrDelegate = handler;
 
 				m_aEventSinkHelpers.Add(helper);
 
@@ -734,11 +720,9 @@ namespace FWDETAILVIEWLib
 					Init();
 				}
 				IFwDetailViewData_SinkHelper helper = new IFwDetailViewData_SinkHelper();
-				int cookie = 0;
 
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
-				helper.m_ChangeFilterDelegate = ((IFwDetailViewData_ChangeFilterEventHandler)handler);
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+				helper.m_ChangeFilterDelegate = handler;
 
 				m_aEventSinkHelpers.Add(helper);
 
@@ -792,11 +776,9 @@ namespace FWDETAILVIEWLib
 					Init();
 				}
 				IFwDetailViewData_SinkHelper helper = new IFwDetailViewData_SinkHelper();
-				int cookie = 0;
 
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
-				helper.m_GetHeaderStepListInitialStepDelegate = ((IFwDetailViewData_GetHeaderStepListInitialStepEventHandler)handler);
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+				helper.m_GetHeaderStepListInitialStepDelegate = handler;
 
 				m_aEventSinkHelpers.Add(helper);
 
@@ -853,11 +835,9 @@ namespace FWDETAILVIEWLib
 					Init();
 				}
 				IFwDetailViewData_SinkHelper helper = new IFwDetailViewData_SinkHelper();
-				int cookie = 0;
 
-				m_ConnectionPoint.Advise(helper, out cookie);
-				helper.m_dwCookie = cookie;
-				helper.m_SetDetailAnalyzeModeDelegate = ((IFwDetailViewData_SetDetailAnalyzeModeEventHandler)handler);
+				m_ConnectionPoint.Advise(helper, out helper.m_dwCookie);
+				helper.m_SetDetailAnalyzeModeDelegate = handler;
 
 				m_aEventSinkHelpers.Add(helper);
 
