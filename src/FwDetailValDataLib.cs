@@ -19,17 +19,17 @@ namespace FWDETAILVIEWLib
 
 
 		/// <summary>
-		/// Called by the component through the connection point. With no delegate set, bstrOut
+		/// Called by the component through the connection point. With no delegate set, pStr
 		/// comes back null.
 		/// </summary>
-		public void GetString(uint xid, ushort ws,out string bstrOut)
+		public void GetString(uint nStringID, ushort langid,out string pStr)
 		{
-			bstrOut = null;
+			pStr = null;
 			if(m_GetStringDelegate != null) 
 			{
 				// The handler's out parameter is bound to the helper's own, so the handler must
 				// assign it before returning.
-				m_GetStringDelegate(xid, ws,out bstrOut);
+				m_GetStringDelegate(nStringID, langid,out pStr);
 			}
 
 		}
@@ -165,17 +165,17 @@ namespace FWDETAILVIEWLib
 
 
 		/// <summary>
-		/// With no delegate set, pVar comes back null and pbState 0.
+		/// With no delegate set, pValue comes back null and Status 0.
 		/// </summary>
-		public void GetElement(int iElement, out object pVar, out int pbState)
+		public void GetElement(int Index, out object pValue, out int Status)
 		{
-			pVar = null;
-			pbState = 0;
+			pValue = null;
+			Status = 0;
 			if(m_GetElementDelegate != null) 
 			{
 				// Both out parameters must be assigned by the handler; they flow back to the
 				// component through the helper's own out parameters.
-				m_GetElementDelegate(iElement, out pVar, out pbState);
+				m_GetElementDelegate(Index, out pValue, out Status);
 			}
 
 		}
@@ -307,11 +307,11 @@ namespace FWDETAILVIEWLib
 		/// The component may call any member of the interface on every helper. Helpers whose
 		/// delegate for that member is null ignore the call, leaving ref arguments unchanged.
 		/// </summary>
-		public void GetSignalCnt(ref int pLen)
+		public void GetSignalCnt(ref int pSignalCnt)
 		{
 			if(m_GetSignalCntDelegate != null) 
 			{
-				m_GetSignalCntDelegate(ref pLen);
+				m_GetSignalCntDelegate(ref pSignalCnt);
 			}
 
 		}
@@ -319,55 +319,55 @@ namespace FWDETAILVIEWLib
 		/// The header struct is passed by reference, so the handler fills it in place. With no
 		/// handler, it keeps the caller's contents.
 		/// </summary>
-		public void GetHeader(ref tagFwDiagHeader pHd)
+		public void GetHeader(ref tagFwDiagHeader pDiagHeader)
 		{
 			if(m_GetHeaderDelegate != null) 
 			{
-				m_GetHeaderDelegate(ref pHd);
+				m_GetHeaderDelegate(ref pDiagHeader);
 			}
 
 		}
-		public void GetHeaderNwList(ref object pOb)
+		public void GetHeaderNwList(ref object pVal)
 		{
 			if(m_GetHeaderNwListDelegate != null) 
 			{
-				m_GetHeaderNwListDelegate(ref pOb);
+				m_GetHeaderNwListDelegate(ref pVal);
 			}
 
 		}
 		/// <summary>
-		/// iSig is passed through unchanged; this helper does no range checking against the count
+		/// Item is passed through unchanged; this helper does no range checking against the count
 		/// reported by GetSignalCnt.
 		/// </summary>
-		public void GetSignal(int iSig,ref tagFwDetailSignal pSig)
+		public void GetSignal(int Item,ref tagFwDetailSignal pDetailSignal)
 		{
 			if(m_GetSignalDelegate != null) 
 			{
-				m_GetSignalDelegate(iSig, ref pSig);
+				m_GetSignalDelegate(Item, ref pDetailSignal);
 			}
 
 		}
-		public void ChangeDispAttr(tagfwDetailDispMode dispmode)
+		public void ChangeDispAttr(tagfwDetailDispMode DetailDispMode)
 		{
 			if(m_ChangeDispAttrDelegate != null) 
 			{
-				m_ChangeDispAttrDelegate(dispmode);
+				m_ChangeDispAttrDelegate(DetailDispMode);
 			}
 
 		}
-		public void ChangeFilter(tagfwDetailSignalFilter filter)
+		public void ChangeFilter(tagfwDetailSignalFilter DetailSignalFilter)
 		{
 			if(m_ChangeFilterDelegate != null) 
 			{
-				m_ChangeFilterDelegate(filter);
+				m_ChangeFilterDelegate(DetailSignalFilter);
 			}
 
 		}
-		public void GetHeaderStepListInitialStep(ref object pOb)
+		public void GetHeaderStepListInitialStep(ref object pVal)
 		{
 			if(m_GetHeaderStepListInitialStepDelegate != null) 
 			{
-				m_GetHeaderStepListInitialStepDelegate(ref pOb);
+				m_GetHeaderStepListInitialStepDelegate(ref pVal);
 			}
 
 		}
